@@ -6,12 +6,12 @@ namespace Eldelix.SharePoint.SPDataGenerator
     public static class Tools
     {
         /// <summary>
-        /// Drops encoded space, dollar, colon and e-acute sequences, then strips accents, then
-        /// Pascal-cases, e.g. "Date_x0020_de_x0020_début" gives "DateDeDebut".
+        /// Turns encoded spaces into word breaks, drops encoded dollar, colon and e-acute sequences,
+        /// then strips accents, then Pascal-cases, e.g. "Date_x0020_de_x0020_début" gives "DateDeDebut".
         /// </summary>
         public static string NormalizeAndPascaliseString(this string s)
         {
-            s = s.Replace("_x0020_", "").Replace("_x0024_", "").Replace("_x003a_", "").Replace("_x00e9_", "");
+            s = s.Replace("_x0020_", " ").Replace("_x0024_", "").Replace("_x003a_", "").Replace("_x00e9_", "");
             s = NormalizeString(s);
             s = PascalString(s);
             return s;

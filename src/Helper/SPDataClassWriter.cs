@@ -14,8 +14,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
 
         /// <summary>
         /// Placeholder 2 takes Environment.NewLine, so each constant ends on its own line; the
-        /// value is inserted unescaped, so a quote or backslash in a name or URL ends up verbatim
-        /// in the generated literal.
+        /// value has its backslashes and quotes escaped so the generated literal compiles.
         /// </summary>
         private const string contantFormat = "public const string {0} = \"{1}\"; {2}";
 
@@ -56,7 +55,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
 
         private static string DefineContant(string constName, string constValue)
         {
-            return string.Format(contantFormat, constName, constValue, Environment.NewLine);
+            return string.Format(contantFormat, constName, constValue.Replace("\\", "\\\\").Replace("\"", "\\\""), Environment.NewLine);
         }
 
         private static void DefineLists(StringBuilder spDataContent, List<SPDataList> lists, bool RenderHiddenFields)
@@ -72,11 +71,11 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                 spDataContent.AppendFormat("public static class {0} {1}", list.ListName.NormalizeAndPascaliseString(), Environment.NewLine);
                 spDataContent.AppendFormat("{{ {0}", Environment.NewLine);
 
-                // The result of DefineContant is passed as a format string, so a brace in a list
-                // name, ID or URL makes AppendFormat throw FormatException.
-                spDataContent.AppendFormat(DefineContant("Name", list.ListName));
-                spDataContent.AppendFormat(DefineContant("ID", list.ListID));
-                spDataContent.AppendFormat(DefineContant("ListUrl", list.ListUrl));
+                // The result of DefineContant is appended as it is, so a brace in a list name, ID
+                // or URL is kept.
+                spDataContent.Append(DefineContant("Name", list.ListName));
+                spDataContent.Append(DefineContant("ID", list.ListID));
+                spDataContent.Append(DefineContant("ListUrl", list.ListUrl));
 
                 // Each list class nests its own ContentTypes and Fields classes, so the same
                 // content type can appear both at site level and under each list.
@@ -102,8 +101,8 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                 spDataContent.AppendFormat("public static class {0} {1}", ct.Name.NormalizeAndPascaliseString(), Environment.NewLine);
                 spDataContent.AppendFormat("{{ {0}", Environment.NewLine);
 
-                spDataContent.AppendFormat(DefineContant("Name", ct.Name));
-                spDataContent.AppendFormat(DefineContant("ID", ct.ID));
+                spDataContent.Append(DefineContant("Name", ct.Name));
+                spDataContent.Append(DefineContant("ID", ct.ID));
 
                 DefineFields(spDataContent, ct.Fields, RenderHiddenFields);
 
@@ -127,7 +126,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                     if (!string.IsNullOrEmpty(field.Summary))
                         spDataContent.AppendFormat("/// <summary>{0}</summary> {1}", field.Summary, Environment.NewLine);
 
-                    spDataContent.AppendFormat(DefineContant(string.Format("{0}", field.PascalLabel), field.InternalName));
+                    spDataContent.Append(DefineContant(string.Format("{0}", field.PascalLabel), field.InternalName));
 
                     // Only choice fields get values, so this nested class appears only for them;
                     // its name uses the same PascalLabel as the field constant beside it.
@@ -137,7 +136,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                         spDataContent.AppendFormat("{{ {0}", Environment.NewLine);
 
                         foreach (KeyValuePair<string, string> val in field.FieldValues)
-                            spDataContent.AppendFormat(DefineContant(string.Format("{0}", val.Key), val.Value));
+                            spDataContent.Append(DefineContant(string.Format("{0}", val.Key), val.Value));
 
                         spDataContent.AppendFormat("}} {0}", Environment.NewLine);
                     }
