@@ -33,8 +33,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Tests
         public SPDataGeneratorPresenter Presenter { get; }
         public string DestinationNamespace { get; set; }
         public string WebUrl { get; }
-        public bool? IsSiteDataLoaded { get; private set; }
-        bool ISPDataGeneratorView.IsSiteDataLoaded { set { IsSiteDataLoaded = value; } }
+        public bool IsSiteDataLoaded { get; set; }
         public bool IsSiteDataLoading { set { if (value) loadEnded.Reset(); else loadEnded.Set(); } }
         public bool IsHiddenFieldInclude { get; set; }
         public List<SPDataContentType> ContentTypes { get; private set; }
