@@ -29,7 +29,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Tests
             Assert.DoesNotContain("Secret", plain);
             Assert.Contains("public const string ListUrl = \"/Lists/Tasks\";", plain);
             Assert.Contains("public const string NotStarted3 = \"Not started\";", plain);
-            // Braces, quotes and backslashes in names, URLs and choice values stay as they are.
+            // Braces are kept as they are; quotes and backslashes are escaped in the literal.
             Assert.Contains("public const string Name = \"Quote \\\"Q\\\" {0}\";", plain);
             Assert.Contains("public const string CTemp = \"C:\\\\Temp\\\\\";", plain);
             AssertCompiles(plain);
