@@ -45,7 +45,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Models
             // For libraries the "/Forms" folder is then removed, giving "/Shared Documents"; URLs
             // starting with "/Lists" keep it.
             if (spList.ListUrl.EndsWith("/Forms") && !spList.ListUrl.StartsWith("/Lists"))
-                spList.ListUrl = spList.ListUrl.Substring(0, spList.ListUrl.IndexOf("/Forms"));
+                spList.ListUrl = spList.ListUrl.Substring(0, spList.ListUrl.LastIndexOf("/Forms"));
             
             spList.ListID = list.ID.ToString();
             spList.ListName = list.Title;
