@@ -126,7 +126,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                     if (!string.IsNullOrEmpty(field.Summary))
                         spDataContent.AppendFormat("/// <summary>{0}</summary> {1}", field.Summary, Environment.NewLine);
 
-                    spDataContent.Append(DefineContant(string.Format("{0}", field.PascalLabel), field.InternalName));
+                    spDataContent.Append(DefineContant(field.PascalLabel, field.InternalName));
 
                     // Only choice fields get values, so this nested class appears only for them;
                     // its name uses the same PascalLabel as the field constant beside it.
@@ -136,7 +136,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Helper
                         spDataContent.AppendFormat("{{ {0}", Environment.NewLine);
 
                         foreach (KeyValuePair<string, string> val in field.FieldValues)
-                            spDataContent.Append(DefineContant(string.Format("{0}", val.Key), val.Value));
+                            spDataContent.Append(DefineContant(val.Key, val.Value));
 
                         spDataContent.AppendFormat("}} {0}", Environment.NewLine);
                     }

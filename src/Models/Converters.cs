@@ -107,7 +107,7 @@ namespace Eldelix.SharePoint.SPDataGenerator.Models
                 // A repeated pascalised choice gets the current value count plus one as suffix,
                 // e.g. a third choice clashing becomes "Name3"; the suffixed key itself is not
                 // rechecked.
-                foreach (string value in ((SPFieldMultiChoice)choice).Choices)
+                foreach (string value in choice.Choices)
                 {
                     if (spField.FieldValues.Where(z => z.Key == value.NormalizeAndPascaliseString()).Count() > 0)
                         spField.FieldValues.Add(new KeyValuePair<string, string>(string.Format("{0}{1}", value.NormalizeAndPascaliseString(), spField.FieldValues.Count + 1), value));
