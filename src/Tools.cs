@@ -53,18 +53,18 @@ namespace Eldelix.SharePoint.SPDataGenerator
                 // starts a new word.
                 char[] charArray = input.ToLower().ToCharArray();
                 StringBuilder buf = new StringBuilder();
-                bool nx = true;
+                bool capitalizeNext = true;
                 foreach (char ch in charArray)
                 {
                     // A digit is kept only after some letter has been written, so the result never
                     // begins with a digit, e.g. "2nd item" gives "NdItem".
                     if ((ch >= 'a' && ch <= 'z') || (ch >= '0' && ch <= '9' && buf.Length > 0))
                     {
-                        buf.Append(nx ? ch.ToString().ToUpper() : ch.ToString());
-                        nx = false;
+                        buf.Append(capitalizeNext ? ch.ToString().ToUpper() : ch.ToString());
+                        capitalizeNext = false;
                     }
                     else
-                        nx = true;
+                        capitalizeNext = true;
                 }
                 return buf.ToString();
             }
